@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
-using DevInfo.Lib.DI_LibBAL.Utility;
+using GaltaRio.Lib.DI_LibBAL.Utility;
 using System.Threading;
 using System.IO;
-using DevInfo.UC.DI_UCMessageBoxControl;
-using DevInfo.UC.DI_UCVideoFrameControl;
-using DevInfo.Lib.DI_LibBAL.Controls.VideoFrameBAL;
+using GaltaRio.UC.DI_UCMessageBoxControl;
+using GaltaRio.UC.DI_UCVideoFrameControl;
+using GaltaRio.Lib.DI_LibBAL.Controls.VideoFrameBAL;
 
 namespace dIVideo
 {

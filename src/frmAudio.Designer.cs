@@ -28,11 +28,11 @@ namespace dIVideo
         /// </summary>
         private void InitializeComponent()
         {
-            DevInfo.Lib.DI_LibBAL.Controls.VideoFrameBAL.Audio audio1 = new DevInfo.Lib.DI_LibBAL.Controls.VideoFrameBAL.Audio();
-            this.pnlMain = new DevInfo.UC.DI_UCRTLControl.RTLPanel();
-            this.pnlControl = new DevInfo.UC.DI_UCRTLControl.RTLPanel();
-            this.audioControl1 = new DevInfo.UC.DI_UCVideoFrameControl.AudioControl();
-            this.pnlBottom = new DevInfo.UC.DI_UCRTLControl.RTLPanel();
+            GaltaRio.Lib.DI_LibBAL.Controls.VideoFrameBAL.Audio audio1 = new GaltaRio.Lib.DI_LibBAL.Controls.VideoFrameBAL.Audio();
+            this.pnlMain = new GaltaRio.UC.DI_UCRTLControl.RTLPanel();
+            this.pnlControl = new GaltaRio.UC.DI_UCRTLControl.RTLPanel();
+            this.audioControl1 = new GaltaRio.UC.DI_UCVideoFrameControl.AudioControl();
+            this.pnlBottom = new GaltaRio.UC.DI_UCRTLControl.RTLPanel();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnOk = new System.Windows.Forms.Button();
             this.pnlMain.SuspendLayout();
@@ -78,9 +78,9 @@ namespace dIVideo
             this.audioControl1.Tag = "audioControl1";
             this.audioControl1.UndoFromFrameIndex = false;
             this.audioControl1.UndoToFrameIndex = false;
-            this.audioControl1.StartFrameSelectedIndexChangedEvent += new DevInfo.UC.DI_UCVideoFrameControl.StartFrameSelectedIndexChangedDelegate(this.audioControl1_StartFrameSelectedIndexChangedEvent);
+            this.audioControl1.StartFrameSelectedIndexChangedEvent += new GaltaRio.UC.DI_UCVideoFrameControl.StartFrameSelectedIndexChangedDelegate(this.audioControl1_StartFrameSelectedIndexChangedEvent);
             this.audioControl1.AddMoreEvent += new System.EventHandler(this.audioControl1_AddMoreEvent);
-            this.audioControl1.EndFrameSelectedIndexChangedEvent += new DevInfo.UC.DI_UCVideoFrameControl.EndFrameSelectedIndexChangedDelegate(this.audioControl1_EndFrameSelectedIndexChangedEvent);
+            this.audioControl1.EndFrameSelectedIndexChangedEvent += new GaltaRio.UC.DI_UCVideoFrameControl.EndFrameSelectedIndexChangedDelegate(this.audioControl1_EndFrameSelectedIndexChangedEvent);
             // 
             // pnlBottom
             // 
@@ -137,11 +137,11 @@ namespace dIVideo
 
         #endregion
 
-        private DevInfo.UC.DI_UCRTLControl.RTLPanel pnlMain;
-        private DevInfo.UC.DI_UCVideoFrameControl.AudioControl audioControl1;
-        private DevInfo.UC.DI_UCRTLControl.RTLPanel pnlBottom;
+        private GaltaRio.UC.DI_UCRTLControl.RTLPanel pnlMain;
+        private GaltaRio.UC.DI_UCVideoFrameControl.AudioControl audioControl1;
+        private GaltaRio.UC.DI_UCRTLControl.RTLPanel pnlBottom;
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Button btnOk;
-        private DevInfo.UC.DI_UCRTLControl.RTLPanel pnlControl;
+        private GaltaRio.UC.DI_UCRTLControl.RTLPanel pnlControl;
     }
 }

@@ -1,10 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DevInfo.Lib.DI_LibBAL.Utility;
-using DevInfo.Lib.DI_LibBAL.Controls.VideoFrameBAL;
-using DevInfo.UC.DI_UCRTLControl;
-using DevInfo.UC.DI_UCVideoFrameControl;
+using GaltaRio.Lib.DI_LibBAL.Utility;
+using GaltaRio.Lib.DI_LibBAL.Controls.VideoFrameBAL;
+using GaltaRio.UC.DI_UCRTLControl;
+using GaltaRio.UC.DI_UCVideoFrameControl;
 namespace dIVideo
 {
     public partial class frmAudio : RTLForm, ILanguage
@@ -264,7 +264,7 @@ namespace dIVideo
             Mirrored = DILanguage.IsRTL;
             pnlMain.Mirrored = DILanguage.IsRTL;
             pnlBottom.Mirrored = DILanguage.IsRTL;
-            DevInfo.UC.Common.CommonUtility.ApplyFont(this);
+            GaltaRio.UC.Common.CommonUtility.ApplyFont(this);
             System.Windows.Forms.ToolTip tooltip = new ToolTip();
             this.Text = DILanguage.GetLanguageString("AUDIO");
             tooltip.SetToolTip(this.btnOk, DILanguage.GetLanguageString("OK"));

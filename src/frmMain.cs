@@ -266,7 +266,7 @@ namespace dIVideo
             {
                 frmNewVideo objNewVideo =new frmNewVideo();
                 objNewVideo.EditableVideoFilePath = path;
-                objNewVideo.VideoMode = VideoMode.EDIT;
+                objNewVideo.VideoMode = VideoMode.Edit;
                 objNewVideo.ShowDialog();
                 this.Refresh();
                 objNewVideo.Dispose();
@@ -283,8 +283,8 @@ namespace dIVideo
         }
 
         /// <summary>
-        /// Maps a frame folder to its video file in the parent folder. Example: C:\App\Clip1 gives
-        /// parent C:\App, remainder \Clip1, last piece Clip1, and a file such as C:\App\Clip1.avi
+        /// Maps a frame folder to its video file in the parent folder, splitting on the platform's
+        /// separator. Example: C:\App\Clip1 gives parent C:\App, remainder \Clip1, last piece Clip1, and a file such as C:\App\Clip1.avi
         /// is returned with the flag set. With no match the parent folder path is returned and the
         /// flag is untouched; if a step throws, such as for a root with no parent, whatever path
         /// held at that point is returned, often empty.
@@ -299,7 +299,7 @@ namespace dIVideo
                 if (!string.IsNullOrEmpty(folder))
                 {
                     string[] Folder = new string[0];
-                    Folder = DICommon.SplitString(folder, @"\");
+                    Folder = DICommon.SplitString(folder, Path.DirectorySeparatorChar.ToString());
 
                     foreach (string item in Directory.GetFiles(path))
                     {

@@ -19,16 +19,16 @@ namespace dIVideo
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmNewVideo));
-            this.pnlMain = new DevInfo.UC.DI_UCRTLControl.RTLPanel();
-            this.pnlTop = new DevInfo.UC.DI_UCRTLControl.RTLPanel();
-            this.pnlVideo = new DevInfo.UC.DI_UCRTLControl.RTLPanel();
+            this.pnlMain = new GaltaRio.UC.DI_UCRTLControl.RTLPanel();
+            this.pnlTop = new GaltaRio.UC.DI_UCRTLControl.RTLPanel();
+            this.pnlVideo = new GaltaRio.UC.DI_UCRTLControl.RTLPanel();
             this.axVideoEdit1 = new AxVIDEOEDITLib.AxVideoEdit();
-            this.pnlImageEditor = new DevInfo.UC.DI_UCRTLControl.RTLPanel();
-            this.diImageEditorControl1 = new DevInfo.UC.DI_UCDIImageEditor.DIImageEditorControl();
+            this.pnlImageEditor = new GaltaRio.UC.DI_UCRTLControl.RTLPanel();
+            this.diImageEditorControl1 = new GaltaRio.UC.DI_UCDIImageEditor.DIImageEditorControl();
             this.picFrame = new System.Windows.Forms.PictureBox();
-            this.pnlRight = new DevInfo.UC.DI_UCRTLControl.RTLPanel();
-            this.imageTrayControl1 = new DevInfo.UC.DI_UCImageTrayControl.ImageTrayControl();
-            this.pnlLeft = new DevInfo.UC.DI_UCRTLControl.RTLPanel();
+            this.pnlRight = new GaltaRio.UC.DI_UCRTLControl.RTLPanel();
+            this.imageTrayControl1 = new GaltaRio.UC.DI_UCImageTrayControl.ImageTrayControl();
+            this.pnlLeft = new GaltaRio.UC.DI_UCRTLControl.RTLPanel();
             this.xptbsSave = new SteepValley.Windows.Forms.ThemedControls.XPTaskBoxSpecial();
             this.lnlCompressedSave = new System.Windows.Forms.LinkLabel();
             this.lnlPreview = new System.Windows.Forms.LinkLabel();
@@ -36,7 +36,7 @@ namespace dIVideo
             this.lnlSave = new System.Windows.Forms.LinkLabel();
             this.xpTaskBoxAudio = new SteepValley.Windows.Forms.ThemedControls.XPTaskBoxSpecial();
             this.xptbsEffects = new SteepValley.Windows.Forms.ThemedControls.XPTaskBoxSpecial();
-            this.rtlPanel1 = new DevInfo.UC.DI_UCRTLControl.RTLPanel();
+            this.rtlPanel1 = new GaltaRio.UC.DI_UCRTLControl.RTLPanel();
             this.picNone = new System.Windows.Forms.PictureBox();
             this.picRotate90 = new System.Windows.Forms.PictureBox();
             this.picFadeToBlack = new System.Windows.Forms.PictureBox();
@@ -48,7 +48,7 @@ namespace dIVideo
             this.picAging = new System.Windows.Forms.PictureBox();
             this.picMirrorHorizontal = new System.Windows.Forms.PictureBox();
             this.xptbsTransitions = new SteepValley.Windows.Forms.ThemedControls.XPTaskBoxSpecial();
-            this.pnlTransitions = new DevInfo.UC.DI_UCRTLControl.RTLPanel();
+            this.pnlTransitions = new GaltaRio.UC.DI_UCRTLControl.RTLPanel();
             this.picIris = new System.Windows.Forms.PictureBox();
             this.picRotate = new System.Windows.Forms.PictureBox();
             this.picInsertDownRight = new System.Windows.Forms.PictureBox();
@@ -58,21 +58,21 @@ namespace dIVideo
             this.picCheckBoard = new System.Windows.Forms.PictureBox();
             this.picBars = new System.Windows.Forms.PictureBox();
             this.xptbsPageSetup = new SteepValley.Windows.Forms.ThemedControls.XPTaskBoxSpecial();
-            this.pnlPagesetup = new DevInfo.UC.DI_UCRTLControl.RTLPanel();
+            this.pnlPagesetup = new GaltaRio.UC.DI_UCRTLControl.RTLPanel();
             this.lblHeight = new System.Windows.Forms.Label();
             this.lblWidth = new System.Windows.Forms.Label();
             this.txtHeight = new System.Windows.Forms.TextBox();
             this.txtWidth = new System.Windows.Forms.TextBox();
             this.cmbPagesetup = new System.Windows.Forms.ComboBox();
             this.lblPageSetup = new System.Windows.Forms.Label();
-            this.pnlBottom = new DevInfo.UC.DI_UCRTLControl.RTLPanel();
+            this.pnlBottom = new GaltaRio.UC.DI_UCRTLControl.RTLPanel();
             this.picTransition = new System.Windows.Forms.PictureBox();
             this.picTransitionTime = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.nudTransition = new System.Windows.Forms.NumericUpDown();
             this.cmbTransition = new System.Windows.Forms.ComboBox();
-            this.videoFrameControl1 = new DevInfo.UC.DI_UCVideoFrameControl.VideoFrameControl();
-            this.VideoToolbar = new DevInfo.UC.DI_UCToolbarControl.ToolBarControl();
+            this.videoFrameControl1 = new GaltaRio.UC.DI_UCVideoFrameControl.VideoFrameControl();
+            this.VideoToolbar = new GaltaRio.UC.DI_UCToolbarControl.ToolBarControl();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.dlgSaveAs = new System.Windows.Forms.SaveFileDialog();
             this.imlTransitions = new System.Windows.Forms.ImageList(this.components);
@@ -186,7 +186,7 @@ namespace dIVideo
             this.diImageEditorControl1.Size = new System.Drawing.Size(457, 556);
             this.diImageEditorControl1.TabIndex = 4;
             this.diImageEditorControl1.TargetFolderPath = null;
-            this.diImageEditorControl1.TrayType = DevInfo.Lib.DI_LibBAL.Controls.ImageTrayControl.ImageTrayType.Transitions;
+            this.diImageEditorControl1.TrayType = GaltaRio.Lib.DI_LibBAL.Controls.ImageTrayControl.ImageTrayType.Transitions;
             // 
             // picFrame
             // 
@@ -220,7 +220,7 @@ namespace dIVideo
             this.imageTrayControl1.TabIndex = 0;
             this.imageTrayControl1.TempFolderPath = "";
             this.imageTrayControl1.ThumbnailImageSize = new System.Drawing.Size(100, 100);
-            this.imageTrayControl1.TrayType = DevInfo.Lib.DI_LibBAL.Controls.ImageTrayControl.ImageTrayType.Images;
+            this.imageTrayControl1.TrayType = GaltaRio.Lib.DI_LibBAL.Controls.ImageTrayControl.ImageTrayType.Images;
             // 
             // pnlLeft
             // 
@@ -867,7 +867,7 @@ namespace dIVideo
             this.videoFrameControl1.TempFolderPath = "";
             this.videoFrameControl1.VideoFrames = null;
             this.videoFrameControl1.VideoFrameSize = new System.Drawing.Size(500, 600);
-            this.videoFrameControl1.DisplayFrameEvent += new DevInfo.UC.DI_UCVideoFrameControl.DisplayFrameDelegate(this.videoFrameControl1_DisplayFrameEvent);
+            this.videoFrameControl1.DisplayFrameEvent += new GaltaRio.UC.DI_UCVideoFrameControl.DisplayFrameDelegate(this.videoFrameControl1_DisplayFrameEvent);
             // 
             // VideoToolbar
             // 
@@ -879,8 +879,8 @@ namespace dIVideo
             this.VideoToolbar.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.VideoToolbar.Size = new System.Drawing.Size(825, 30);
             this.VideoToolbar.TabIndex = 1;
-            this.VideoToolbar.Type = DevInfo.UC.DI_UCToolbarControl.ToolBarType.Video;
-            this.VideoToolbar.ButtonClicked += new DevInfo.UC.DI_UCToolbarControl.ToolBarControl.ButtonClickedDelegate(this.VideoToolbar_ButtonClicked);
+            this.VideoToolbar.Type = GaltaRio.UC.DI_UCToolbarControl.ToolBarType.Video;
+            this.VideoToolbar.ButtonClicked += new GaltaRio.UC.DI_UCToolbarControl.ToolBarControl.ButtonClickedDelegate(this.VideoToolbar_ButtonClicked);
             // 
             // imlTransitions
             // 
@@ -980,19 +980,19 @@ namespace dIVideo
 
         #endregion
 
-        private DevInfo.UC.DI_UCRTLControl.RTLPanel pnlMain;
-        private DevInfo.UC.DI_UCRTLControl.RTLPanel pnlTop;
-        private DevInfo.UC.DI_UCRTLControl.RTLPanel pnlRight;
-        private DevInfo.UC.DI_UCRTLControl.RTLPanel pnlLeft;
-        private DevInfo.UC.DI_UCRTLControl.RTLPanel pnlBottom;
-        private DevInfo.UC.DI_UCImageTrayControl.ImageTrayControl imageTrayControl1;
-        private DevInfo.UC.DI_UCVideoFrameControl.VideoFrameControl videoFrameControl1;
+        private GaltaRio.UC.DI_UCRTLControl.RTLPanel pnlMain;
+        private GaltaRio.UC.DI_UCRTLControl.RTLPanel pnlTop;
+        private GaltaRio.UC.DI_UCRTLControl.RTLPanel pnlRight;
+        private GaltaRio.UC.DI_UCRTLControl.RTLPanel pnlLeft;
+        private GaltaRio.UC.DI_UCRTLControl.RTLPanel pnlBottom;
+        private GaltaRio.UC.DI_UCImageTrayControl.ImageTrayControl imageTrayControl1;
+        private GaltaRio.UC.DI_UCVideoFrameControl.VideoFrameControl videoFrameControl1;
         internal SteepValley.Windows.Forms.ThemedControls.XPTaskBoxSpecial xptbsTransitions;
         private System.Windows.Forms.PictureBox picFade;
         private System.Windows.Forms.PictureBox picDissolve;
         private System.Windows.Forms.PictureBox picCheckBoard;
         private System.Windows.Forms.PictureBox picBars;
-        private DevInfo.UC.DI_UCRTLControl.RTLPanel pnlTransitions;
+        private GaltaRio.UC.DI_UCRTLControl.RTLPanel pnlTransitions;
         private System.Windows.Forms.PictureBox picIris;
         private System.Windows.Forms.PictureBox picRotate;
         private System.Windows.Forms.PictureBox picInsertDownRight;
@@ -1002,9 +1002,9 @@ namespace dIVideo
         private System.Windows.Forms.ImageList imlTransitions;
         private AxVIDEOEDITLib.AxVideoEdit axVideoEdit1;
         private System.Windows.Forms.PictureBox picFrame;
-        private DevInfo.UC.DI_UCToolbarControl.ToolBarControl VideoToolbar;
+        private GaltaRio.UC.DI_UCToolbarControl.ToolBarControl VideoToolbar;
         internal SteepValley.Windows.Forms.ThemedControls.XPTaskBoxSpecial xptbsEffects;
-        private DevInfo.UC.DI_UCRTLControl.RTLPanel rtlPanel1;
+        private GaltaRio.UC.DI_UCRTLControl.RTLPanel rtlPanel1;
         private System.Windows.Forms.PictureBox picFadeToBlack;
         private System.Windows.Forms.PictureBox picRotate270;
         private System.Windows.Forms.PictureBox picBlur;
@@ -1017,7 +1017,7 @@ namespace dIVideo
         private System.Windows.Forms.PictureBox picNone;
         private System.Windows.Forms.PictureBox picRotate90;
         internal SteepValley.Windows.Forms.ThemedControls.XPTaskBoxSpecial xptbsPageSetup;
-        private DevInfo.UC.DI_UCRTLControl.RTLPanel pnlPagesetup;
+        private GaltaRio.UC.DI_UCRTLControl.RTLPanel pnlPagesetup;
         private System.Windows.Forms.ComboBox cmbPagesetup;
         private System.Windows.Forms.Label lblPageSetup;
         private System.Windows.Forms.Label lblHeight;
@@ -1028,9 +1028,9 @@ namespace dIVideo
         internal System.Windows.Forms.LinkLabel lnlSaveAs;
         internal System.Windows.Forms.LinkLabel lnlSave;
         internal System.Windows.Forms.LinkLabel lnlPreview;
-        private DevInfo.UC.DI_UCDIImageEditor.DIImageEditorControl diImageEditorControl1;
-        private DevInfo.UC.DI_UCRTLControl.RTLPanel pnlVideo;
-        private DevInfo.UC.DI_UCRTLControl.RTLPanel pnlImageEditor;
+        private GaltaRio.UC.DI_UCDIImageEditor.DIImageEditorControl diImageEditorControl1;
+        private GaltaRio.UC.DI_UCRTLControl.RTLPanel pnlVideo;
+        private GaltaRio.UC.DI_UCRTLControl.RTLPanel pnlImageEditor;
         private System.Windows.Forms.ImageList imlDefaultTransition;
         private System.Windows.Forms.ComboBox cmbTransition;
         private System.Windows.Forms.NumericUpDown nudTransition;

@@ -15,15 +15,15 @@ using AxVIDEOEDITLib;
 using diVideo.AVICompression;
 using SteepValley.Windows.Forms.ThemedControls;
 
-using DevInfo.Lib.DI_LibBAL;
-using DevInfo.Lib.DI_LibBAL.Controls.VideoFrameBAL;
-using DevInfo.Lib.DI_LibBAL.Controls.ImageTrayControl;
-using DevInfo.Lib.DI_LibBAL.Utility;
-using DevInfo.UC.DI_UCImageTrayControl;
-using DevInfo.UC.DI_UCMessageBoxControl;
-using DevInfo.UC.DI_UCRTLControl;
-using DevInfo.UC.DI_UCToolbarControl;
-using DevInfo.UC.DI_UCVideoFrameControl;
+using GaltaRio.Lib.DI_LibBAL;
+using GaltaRio.Lib.DI_LibBAL.Controls.VideoFrameBAL;
+using GaltaRio.Lib.DI_LibBAL.Controls.ImageTrayControl;
+using GaltaRio.Lib.DI_LibBAL.Utility;
+using GaltaRio.UC.DI_UCImageTrayControl;
+using GaltaRio.UC.DI_UCMessageBoxControl;
+using GaltaRio.UC.DI_UCRTLControl;
+using GaltaRio.UC.DI_UCToolbarControl;
+using GaltaRio.UC.DI_UCVideoFrameControl;
 
 
 
