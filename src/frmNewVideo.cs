@@ -1359,12 +1359,12 @@ namespace dIVideo
                     objAudio.FrameCount = videoFrameControl1.VideoFrames.Count;
                     if (videoFrameControl1.VideoFrames[0].BackgroundAudio.Count == 0)
                     {                    
-                        objAudio.AudioMode =  _VideoMode;
+                        objAudio.AudioMode =  VideoMode.Custom;
                         objAudio.BgMusic = videoFrameControl1.VideoFrames[0].BackgroundAudio;
                     }
                     else
                     {                    
-                        objAudio.AudioMode =  VideoMode.Edit;
+                        objAudio.AudioMode =  VideoMode.Nasa;
                         objAudio.BgMusic = videoFrameControl1.VideoFrames[0].BackgroundAudio;
                     }
                     if (objAudio.ShowDialog() == DialogResult.OK)

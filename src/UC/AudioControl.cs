@@ -41,34 +41,55 @@ namespace GaltaRio.UC.DI_UCVideoFrameControl
 
         public AudioControl()
         {
+            FlowLayoutPanel pnlFile = new FlowLayoutPanel();
+            FlowLayoutPanel pnlFrames = new FlowLayoutPanel();
             lblFile.Text = "Audio file";
-            lblFile.SetBounds(8, 11, 70, 16);
             txtFile.ReadOnly = true;
-            txtFile.SetBounds(80, 8, 240, 20);
+            txtFile.Width = 220;
             btnBrowse.Text = "...";
-            btnBrowse.SetBounds(324, 7, 28, 22);
             btnBrowse.Click += new EventHandler(btnBrowse_Click);
             btnPlay.Text = "Play";
-            btnPlay.SetBounds(356, 7, 60, 22);
             btnPlay.Click += new EventHandler(btnPlay_Click);
             btnStop.Text = "Stop";
-            btnStop.SetBounds(420, 7, 60, 22);
             btnStop.Click += new EventHandler(btnStop_Click);
             lblStart.Text = "Start frame";
-            lblStart.SetBounds(8, 43, 70, 16);
             cmbStart.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmbStart.SetBounds(80, 40, 80, 21);
+            cmbStart.Width = 60;
             cmbStart.SelectedIndexChanged += new EventHandler(cmbStart_SelectedIndexChanged);
             lblEnd.Text = "End frame";
-            lblEnd.SetBounds(180, 43, 70, 16);
             cmbEnd.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmbEnd.SetBounds(252, 40, 80, 21);
+            cmbEnd.Width = 60;
             cmbEnd.SelectedIndexChanged += new EventHandler(cmbEnd_SelectedIndexChanged);
             lnkAddMore.Text = "Add more";
-            lnkAddMore.SetBounds(356, 43, 80, 16);
             lnkAddMore.LinkClicked += new LinkLabelLinkClickedEventHandler(lnkAddMore_LinkClicked);
-            Controls.AddRange(new Control[] { lblFile, txtFile, btnBrowse, btnPlay, btnStop, lblStart, cmbStart, lblEnd, cmbEnd, lnkAddMore });
-            Size = new Size(496, 72);
+            foreach (Label Caption in new Label[] { lblFile, lblStart, lblEnd, lnkAddMore })
+            {
+                Caption.AutoSize = true;
+                Caption.Anchor = AnchorStyles.Left;
+            }
+            foreach (Button Command in new Button[] { btnBrowse, btnPlay, btnStop })
+            {
+                Command.Size = new Size(30, 23);
+                Command.AutoSize = true;
+            }
+            pnlFile.Controls.AddRange(new Control[] { lblFile, txtFile, btnBrowse, btnPlay, btnStop });
+            pnlFrames.Controls.AddRange(new Control[] { lblStart, cmbStart, lblEnd, cmbEnd, lnkAddMore });
+            foreach (FlowLayoutPanel Row in new FlowLayoutPanel[] { pnlFrames, pnlFile })
+            {
+                Row.Dock = DockStyle.Top;
+                Row.AutoSize = true;
+                Row.WrapContents = false;
+                Controls.Add(Row);
+            }
+        }
+
+        /// <summary>
+        /// The control is as high as its two rows, whatever height it is given.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            Height = Controls[0].Bottom + 4;
         }
 
         #region Properties

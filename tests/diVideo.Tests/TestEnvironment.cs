@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+using dIVideo;
+using GaltaRio.Lib.DI_LibBAL.Controls.VideoFrameBAL;
+using GaltaRio.Lib.DI_LibBAL.Utility;
+using GaltaRio.UC.DI_UCMessageBoxControl;
+
+namespace diVideo.Tests
+{
+    /// <summary>
+    /// Lays out a fresh program folder as Program.Main does, makes saved videos in it, and
+    /// answers the dialogs that the forms open.
+    /// </summary>
+    internal static class TestEnvironment
+    {
+        private static List<Form> Handled = new List<Form>();
+
+        public static string Start()
+        {
+            string Root = Path.Combine(Path.GetTempPath(), "diVideoTests", Guid.NewGuid().ToString("N"));
+            Utility.ApplicationPath = Path.Combine(Root, "di Video");
+            Utility.TempFolderPath = Path.Combine(Utility.ApplicationPath, "Temp");
+            Utility.ImageEditorFolderPath = Path.Combine(Utility.TempFolderPath, "ImageEditor");
+            Utility.GraphicsFolderPath = Path.Combine(Utility.ApplicationPath, "Graphics");
+            Utility.GalleryDatabaseFileWPath = SubApplicationInfo.GetGalleryDatabaseFileNameWPath(Root);
+            Utility.FolderPath = string.Empty;
+            Utility.LangaugeFileNameWPath = SubApplicationInfo.GetLanguageFilePath(AppDomain.CurrentDomain.BaseDirectory);
+            MessageBoxControl.XmlLanguageFilePath = Utility.LangaugeFileNameWPath;
+            DILanguage.Open(Utility.LangaugeFileNameWPath);
+            Directory.CreateDirectory(Utility.ImageEditorFolderPath);
+            return Root;
+        }
+
+        public static string MakeImage(string path, Color color, int width, int height)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (Bitmap Image = new Bitmap(width, height))
+            {
+                using (Graphics G = Graphics.FromImage(Image))
+                {
+                    G.Clear(color);
+                }
+                Image.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// A saved video: the file in the di Video folder and a folder of its frames with diVideo.xml.
+        /// </summary>
+        public static string MakeSavedVideo(string name, int frames)
+        {
+            string Folder = Path.Combine(Utility.ApplicationPath, name);
+            VideoFrameCollection Frames = new VideoFrameCollection();
+            for (int i = 0; i < frames; i++)
+            {
+                VideoFrame Frame = new VideoFrame();
+                Frame.SelectedFilePathWithPath = MakeImage(Path.Combine(Folder, "frame" + i + ".png"), Color.FromArgb(40 * i, 90, 200), 320, 240);
+                Frame.FrameIndex = i;
+                Frame.FrameSize = new Size(320, 240);
+                Frame.FrameTransition = "Fade";
+                Frame.TransitionFileName = ImageFileNames.FADE_TRANSITION;
+                Frames.Add(Frame);
+            }
+            Frames.Save(Path.Combine(Folder, "diVideo.xml"));
+            string VideoFile = Path.Combine(Utility.ApplicationPath, name + ".avi");
+            File.WriteAllBytes(VideoFile, new byte[0]);
+            return VideoFile;
+        }
+
+        public static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        public static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        public static IEnumerable<T> Find<T>(Control parent) where T : Control
+        {
+            foreach (Control Child in parent.Controls)
+            {
+                if (Child is T)
+                {
+                    yield return (T)Child;
+                }
+                foreach (T Item in Find<T>(Child))
+                {
+                    yield return Item;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Hands each dialog that opens, in turn, to the next handler, while the form under test
+        /// runs its modal loops. Returns the list of message texts shown.
+        /// </summary>
+        public static List<string> Answer(params Action<Form>[] handlers)
+        {
+            List<string> Messages = new List<string>();
+            Queue<Action<Form>> Pending = new Queue<Action<Form>>(handlers);
+            Timer Tick = new Timer();
+            Tick.Interval = 300;
+            Tick.Tick += delegate
+            {
+                foreach (Form Open in Application.OpenForms)
+                {
+                    if (Pending.Count > 0 && Open.Modal && Open.Visible && !Handled.Contains(Open))
+                    {
+                        Handled.Add(Open);
+                        if (Open is MessageBoxForm)
+                        {
+                            foreach (Label Text in Find<Label>(Open))
+                            {
+                                Messages.Add(Text.Text);
+                            }
+                        }
+                        Pending.Dequeue()(Open);
+                        break;
+                    }
+                }
+                if (Pending.Count == 0)
+                {
+                    Tick.Stop();
+                }
+            };
+            Tick.Start();
+            return Messages;
+        }
+
+        /// <summary>
+        /// Presses the message box's button of that name (YES, NO, OK, CANCEL).
+        /// </summary>
+        public static Action<Form> Press(string button)
+        {
+            return delegate(Form Dialog)
+            {
+                ((Button)Dialog.Controls.Find(button, true)[0]).PerformClick();
+            };
+        }
+    }
+}
