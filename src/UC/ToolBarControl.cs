@@ -44,6 +44,14 @@ namespace GaltaRio.UC.DI_UCToolbarControl
         private int _ButtonSpacing;
         private FlowLayoutPanel pnlButtons = new FlowLayoutPanel();
         private Dictionary<ButtonTypes, CheckBox> _Buttons = new Dictionary<ButtonTypes, CheckBox>();
+        private ToolTip ButtonToolTip = new ToolTip();
+        /// <summary>
+        /// The player's buttons are small symbols, to fit the width its form leaves them.
+        /// </summary>
+        private static readonly Dictionary<ButtonTypes, string> PlayerSymbols = new Dictionary<ButtonTypes, string>()
+        {
+            { ButtonTypes.Play, "\u25B6" }, { ButtonTypes.Pause, "||" }, { ButtonTypes.Stop, "\u25A0" }, { ButtonTypes.Delete, "X" }
+        };
 
         public ToolBarControl()
         {
@@ -98,6 +106,14 @@ namespace GaltaRio.UC.DI_UCToolbarControl
                 Btn.AutoSize = true;
                 Btn.Name = ButtonType.ToString();
                 Btn.Text = DILanguage.GetLanguageString(ButtonType.ToString().ToUpper());
+                if (_Type == ToolBarType.Video)
+                {
+                    ButtonToolTip.SetToolTip(Btn, Btn.Text);
+                    Btn.Text = PlayerSymbols[ButtonType];
+                    Btn.AutoSize = false;
+                    Btn.Size = new System.Drawing.Size(28, 24);
+                    Btn.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                }
                 Btn.Tag = ButtonType;
                 Btn.Margin = new Padding(_ButtonSpacing / 2, 2, _ButtonSpacing / 2, 2);
                 Btn.Click += new System.EventHandler(Button_Click);
