@@ -957,7 +957,8 @@ namespace dIVideo
             {
                 VideoProcess = new Process();
                 ShowPreview = false;
-                VideoProcess.StartInfo.FileName = Path.Combine(Utility.TempFolderPath, TempFileName);
+                VideoProcess.StartInfo.FileName = "xdg-open";
+                VideoProcess.StartInfo.Arguments = "\"" + Path.Combine(Utility.TempFolderPath, TempFileName) + "\"";
                 VideoProcess.Start();
                 ProcessId = VideoProcess.Id;
             }

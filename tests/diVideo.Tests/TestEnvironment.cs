@@ -19,9 +19,12 @@ namespace diVideo.Tests
     internal static class TestEnvironment
     {
         private static List<Form> Handled = new List<Form>();
+        private static Queue<Action<Form>> Pending = new Queue<Action<Form>>();
+        private static List<string> Messages = new List<string>();
 
         public static string Start()
         {
+            Pending.Clear();
             string Root = Path.Combine(Path.GetTempPath(), "diVideoTests", Guid.NewGuid().ToString("N"));
             Utility.ApplicationPath = Path.Combine(Root, "di Video");
             Utility.TempFolderPath = Path.Combine(Utility.ApplicationPath, "Temp");
@@ -33,6 +36,8 @@ namespace diVideo.Tests
             MessageBoxControl.XmlLanguageFilePath = Utility.LangaugeFileNameWPath;
             DILanguage.Open(Utility.LangaugeFileNameWPath);
             Directory.CreateDirectory(Utility.ImageEditorFolderPath);
+            // Keeps the pointer off the forms, so that no mouse message reaches a form being closed.
+            Cursor.Position = new Point(0, 0);
             return Root;
         }
 
@@ -100,12 +105,16 @@ namespace diVideo.Tests
 
         /// <summary>
         /// Hands each dialog that opens, in turn, to the next handler, while the form under test
-        /// runs its modal loops. Returns the list of message texts shown.
+        /// runs its modal loops; Start drops the handlers a test left. Returns the list of
+        /// message texts shown.
         /// </summary>
         public static List<string> Answer(params Action<Form>[] handlers)
         {
-            List<string> Messages = new List<string>();
-            Queue<Action<Form>> Pending = new Queue<Action<Form>>(handlers);
+            Messages = new List<string>();
+            foreach (Action<Form> Handler in handlers)
+            {
+                Pending.Enqueue(Handler);
+            }
             Timer Tick = new Timer();
             Tick.Interval = 300;
             Tick.Tick += delegate
