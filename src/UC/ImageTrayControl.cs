@@ -7,10 +7,10 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 
 using GaltaRio.Lib.DI_LibBAL.Controls.ImageTrayControl;
+using GaltaRio.UC.Common;
 
 namespace GaltaRio.UC.DI_UCImageTrayControl
 {
@@ -63,12 +63,7 @@ namespace GaltaRio.UC.DI_UCImageTrayControl
                 Image Thumbnail;
                 try
                 {
-                    using (MemoryStream Stream = new MemoryStream(File.ReadAllBytes(FileNameWPath)))
-                    using (Image Source = Image.FromStream(Stream))
-                    {
-                        double Scale = Math.Min((double)ThumbnailImageSize.Width / Source.Width, (double)ThumbnailImageSize.Height / Source.Height);
-                        Thumbnail = new Bitmap(Source, Math.Max(1, (int)(Source.Width * Scale)), Math.Max(1, (int)(Source.Height * Scale)));
-                    }
+                    Thumbnail = CommonUtility.LoadThumbnail(FileNameWPath, ThumbnailImageSize);
                 }
                 catch (Exception ex)
                 {

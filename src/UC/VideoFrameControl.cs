@@ -11,6 +11,7 @@ using System.IO;
 using System.Windows.Forms;
 using GaltaRio.Lib.DI_LibBAL.Controls.VideoFrameBAL;
 using GaltaRio.Lib.DI_LibBAL.Utility;
+using GaltaRio.UC.Common;
 using GaltaRio.UC.DI_UCImageTrayControl;
 
 namespace GaltaRio.UC.DI_UCVideoFrameControl
@@ -369,19 +370,14 @@ namespace GaltaRio.UC.DI_UCVideoFrameControl
         }
 
         /// <summary>
-        /// The image scaled into the thumbnail, read through a stream so the file stays free;
+        /// The image scaled into the thumbnail, the file left free;
         /// null for a file that is no image (a clip).
         /// </summary>
         private static Image LoadThumbnail(string fileWPath)
         {
             try
             {
-                using (FileStream Stream = new FileStream(fileWPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                using (Image Source = Image.FromStream(Stream))
-                {
-                    float Scale = Math.Min((float)THUMBNAIL_WIDTH / Source.Width, (float)THUMBNAIL_HEIGHT / Source.Height);
-                    return new Bitmap(Source, Math.Max(1, (int)(Source.Width * Scale)), Math.Max(1, (int)(Source.Height * Scale)));
-                }
+                return CommonUtility.LoadThumbnail(fileWPath, new Size(THUMBNAIL_WIDTH, THUMBNAIL_HEIGHT));
             }
             catch (Exception)
             {
@@ -420,14 +416,13 @@ namespace GaltaRio.UC.DI_UCVideoFrameControl
                 return;
             }
             SelectedIndex = index;
-            UpdateTiles();
             pnlFrames.ScrollControlIntoView(pnlFrames.Controls[index]);
             VideoFrame Frame = _VideoFrames[index];
             if (DisplayFrameEvent != null)
             {
                 DisplayFrameEvent(Frame.SelectedFilePathWithPath, Frame.VideoTime, true, index + 1);
             }
-            // Showing a frame may have saved the previous frame's edited image.
+            // After the editor has shown the frame, which may have saved the previous frame's image.
             UpdateTiles();
         }
 
