@@ -209,7 +209,7 @@ namespace AxVIDEOEDITLib
                 for (int j = 0; j < Sounds.Count; j++)
                 {
                     Inputs.AppendFormat(" -ss {0} -t {1} -i \"{2}\"", Sounds[j].Start, Sounds[j].End - Sounds[j].Start, Sounds[j].File);
-                    Graph.AppendFormat(";[{0}:a]aformat=sample_fmts=s16:sample_rates=44100:channel_layouts=stereo[a{1}]", Clips.Count + j, j);
+                    Graph.AppendFormat(";[{0}:a]aformat=sample_fmts=s16:sample_rates=44100:channel_layouts=stereo,apad=whole_dur={2}[a{1}]", Clips.Count + j, j, Sounds[j].End - Sounds[j].Start);
                 }
                 Graph.Append(";");
                 for (int j = 0; j < Sounds.Count; j++)
