@@ -181,7 +181,13 @@ namespace dIVideo
 
         private void frmAudio_FormClosing(object sender, FormClosingEventArgs e)
         {
-            audioControl1.StopAudio();
+            foreach (Control ctr in pnlControl.Controls)
+            {
+                if (ctr is AudioControl)
+                {
+                    ((AudioControl)ctr).StopAudio();
+                }
+            }
         }
 
         private void audioControl1_AddMoreEvent(object sender, EventArgs e)

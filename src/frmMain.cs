@@ -195,7 +195,11 @@ namespace dIVideo
                     foreach (string item in imagesViewControl1.GetCheckedItems())
                     {
                         string videoFilePath = GetVideoFilePath(Path.GetDirectoryName(item));
-                        objGalleryDBBuild.AddDIVideoToGallery(videoFilePath, GalleryFolderPath);
+                        if (FoundImageDirectory)
+                        {
+                            objGalleryDBBuild.AddDIVideoToGallery(videoFilePath, GalleryFolderPath);
+                        }
+                        FoundImageDirectory = false;
                     }
                 }
                 objGallryFolder.Dispose();

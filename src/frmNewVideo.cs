@@ -267,7 +267,7 @@ namespace dIVideo
             if (dlgSaveAs.ShowDialog() == DialogResult.OK)
             {
                 VideoFileName = dlgSaveAs.FileName;
-                WorkingDirectory = Path.Combine(Utility.ApplicationPath, Path.GetFileNameWithoutExtension(VideoFileName));
+                WorkingDirectory = Path.Combine(Path.GetDirectoryName(VideoFileName), Path.GetFileNameWithoutExtension(VideoFileName));
                 CreateVideoFolder();
                 Text = "diVideo - " + Path.GetFileName(VideoFileName);
             }
@@ -316,6 +316,7 @@ namespace dIVideo
             catch (Exception ex)
             {
                 VideoSaveProcess = false;
+                MessageBoxControl.ShowMsg(DIMessage.MSG_SAVE_FAILED, Msg_IconType.Error, Msg_ButtonType.OKOnly);
             }
         }
 
@@ -356,7 +357,9 @@ namespace dIVideo
                 videoFrameControl1.VideoFrames.Save(Path.Combine(directoryPath, "diVideo.xml"));
             }
             catch (Exception ex)
-            {}
+            {
+                throw;
+            }
         }
 
         private void SaveVideoFile(string filenameWithPath)
@@ -425,7 +428,7 @@ namespace dIVideo
                         Path.GetExtension(Frame.SelectedFilePathWithPath) == ".mpg")
                     {
                         Time = Time + Frame.VideoTime;
-                        i = i + (Frame.VideoTime + Frame.Effect.EffectTime -1);
+                        i = i + Frame.VideoTime + (Frame.Effect.EffectID != -1 ? Frame.Effect.EffectTime - 1 : 0);
                     }
                     else
                     {
@@ -876,13 +879,15 @@ namespace dIVideo
                 {
                     try
                     {
-                    FileStream fs = new FileStream(frameFilePath, FileMode.Open);
+                    using (FileStream fs = new FileStream(frameFilePath, FileMode.Open))
+                    {
                     Image img = new Bitmap(fs);
                     fs.Close();
                     PageImagesOriginalSize.Add(frameFilePath, img.Size);
                     diImageEditorControl1.ImageOriginalSize = img.Size;
                     img.Dispose();
                     fs.Dispose();
+                    }
                     }
                     catch(Exception ex)
                     {}
@@ -917,6 +922,7 @@ namespace dIVideo
                 if (axVideoEdit1.Save(Path.Combine(Utility.TempFolderPath, TempFileName)))
                 {
                     IsVideoPlaying = true;
+                    Pause = false;
                     axVideoEdit1.BringToFront();
                     axVideoEdit1.Preview();
                 }
@@ -1207,6 +1213,7 @@ namespace dIVideo
             {
                 if (CheckMediaProcess())
                 {
+                    UseCompression = false;
                     Cursor = Cursors.WaitCursor;
                     ShowFirstFrame();
                     ShowPreview = true;
@@ -1214,6 +1221,7 @@ namespace dIVideo
                     if (axVideoEdit1.Save(Path.Combine(Utility.TempFolderPath, TempFileName)))
                     {
                         IsVideoPlaying = true;
+                        Pause = false;
                         axVideoEdit1.Preview();
                     }
                     Cursor = Cursors.Default;
@@ -1238,6 +1246,7 @@ namespace dIVideo
                     {
                         object oo = regKey.GetValue(s);                            
                         extension = oo.ToString();                            
+                        regKey.Close();
                         regKey = Registry.ClassesRoot.OpenSubKey(extension);
                         name = regKey.GetSubKeyNames();
                         foreach (string ss in name)
@@ -1266,11 +1275,13 @@ namespace dIVideo
                         }
                     }
                                 }
+                                regSubKey.Close();
                             }
                         }
                         break;
                     }
                 }
+                regKey.Close();
             }
             catch (Exception ex)
             {

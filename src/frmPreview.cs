@@ -101,11 +101,13 @@ namespace dIVideo
                 File.Delete(FileName);
             }
             catch (Exception) { }
+            objToolTip.Dispose();
         }
 
         public void ApplyLanguageSettings()
         {
             this.Text = DILanguage.GetLanguageString("PREVIEW");
+            objToolTip.Dispose();
             objToolTip = new System.Windows.Forms.ToolTip();
             objToolTip.SetToolTip(this.btnClose, DILanguage.GetLanguageString("CLOSE"));
         }

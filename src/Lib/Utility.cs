@@ -104,6 +104,7 @@ namespace GaltaRio.Lib.DI_LibBAL.Utility
         public const string MSG_INVALID_VALS = "MSG_INVALID_VALS";
         public const string MSG_CONFIRM_CLOSE = "MSG_CONFIRM_CLOSE";
         public const string MSG_INVALID_OPR = "MSG_INVALID_OPR";
+        public const string MSG_SAVE_FAILED = "MSG_SAVE_FAILED";
     }
 
     /// <summary>

@@ -63,6 +63,24 @@ namespace diVideo.Tests
             return fileWPath;
         }
 
+        /// <summary>
+        /// Makes the desktop's default player for video files a script that notes the file it is
+        /// given in the file returned.
+        /// </summary>
+        private static string SetUpPlayer(string root)
+        {
+            string Player = Path.Combine(root, "player.sh");
+            string Opened = Path.Combine(root, "opened.txt");
+            File.WriteAllText(Player, "#!/bin/sh\necho \"$1\" > \"" + Opened + "\"\n");
+            Process.Start(new ProcessStartInfo("chmod", "+x \"" + Player + "\"") { UseShellExecute = false }).WaitForExit();
+            Directory.CreateDirectory(Path.Combine(root, "applications"));
+            File.WriteAllText(Path.Combine(root, "applications", "player.desktop"), "[Desktop Entry]\nType=Application\nName=Player\nExec=" + Player + " %f\n");
+            File.WriteAllText(Path.Combine(root, "mimeapps.list"), "[Default Applications]\nvideo/x-msvideo=player.desktop\nvideo/mpeg=player.desktop\n");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", root);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", root);
+            return Opened;
+        }
+
         private static frmNewVideo Open(string videoFile)
         {
             frmNewVideo Editor = new frmNewVideo();
@@ -120,6 +138,44 @@ namespace diVideo.Tests
         }
 
         [Fact]
+        public void SaveAs_InAnotherFolder_KeepsTheFramesBesideTheVideo_WhereEditingFindsThem()
+        {
+            string Root = TestEnvironment.Start();
+            frmNewVideo Editor = Open(TestEnvironment.MakeSavedVideo("Holiday", 2));
+            string Trip = Path.Combine(Directory.CreateDirectory(Path.Combine(Root, "Elsewhere")).FullName, "Trip.avi");
+            TestEnvironment.Answer(SaveAs(Trip));
+            TestEnvironment.Call(Editor, "lnlSaveAs_LinkClicked", null, null);
+            WaitFor(() => !(bool)TestEnvironment.Field(Editor, "VideoSaveProcess"));
+            Close(Editor);
+
+            Assert.False(Directory.Exists(Path.Combine(Utility.ApplicationPath, "Trip")));
+            Editor = Open(Trip);
+            Assert.Equal(2, ((VideoFrameControl)TestEnvironment.Field(Editor, "videoFrameControl1")).VideoFrames.Count);
+            Close(Editor);
+        }
+
+        [Fact]
+        public void ASaveThatFails_IsSaidToHaveFailed()
+        {
+            string Root = TestEnvironment.Start();
+            // A background sound whose file has gone, so that its copy into the video's folder fails.
+            frmNewVideo Editor = Open(TestEnvironment.MakeSavedVideo("Holiday", 2));
+            ((VideoFrameControl)TestEnvironment.Field(Editor, "videoFrameControl1")).VideoFrames[0].BackgroundAudio.Add(new Audio(0, Path.Combine(Root, "gone.wav"), 1, 2));
+            var Said = TestEnvironment.Answer(SaveAs(Path.Combine(Utility.ApplicationPath, "Trip.avi")), TestEnvironment.Press("OK"));
+            TestEnvironment.Call(Editor, "lnlSaveAs_LinkClicked", null, null);
+            Assert.Equal("The video could not be saved.", Said.Single());
+            Assert.False(File.Exists(Path.Combine(Utility.ApplicationPath, "Trip.avi")));
+            Close(Editor);
+
+            // A new video without frames: there is nothing to render.
+            Editor = Open(null);
+            Said = TestEnvironment.Answer(SaveAs(Path.Combine(Utility.ApplicationPath, "Empty.avi")), TestEnvironment.Press("OK"));
+            TestEnvironment.Call(Editor, "lnlSaveAs_LinkClicked", null, null);
+            Assert.Equal("The video could not be saved.", Said.Single());
+            Close(Editor);
+        }
+
+        [Fact]
         public void AWidthThatIsNoNumber_IsSaidToBeInvalid_AndTheDefaultIsPutBack()
         {
             TestEnvironment.Start();
@@ -153,16 +209,7 @@ namespace diVideo.Tests
         public void Preview_HandsTheRenderedFileToTheDefaultPlayer_AndFrmPreviewLeavesNoCopy()
         {
             string Root = TestEnvironment.Start();
-            // The desktop's default player for video files: a script that notes the file it is given.
-            string Player = Path.Combine(Root, "player.sh");
-            string Opened = Path.Combine(Root, "opened.txt");
-            File.WriteAllText(Player, "#!/bin/sh\necho \"$1\" > \"" + Opened + "\"\n");
-            Process.Start(new ProcessStartInfo("chmod", "+x \"" + Player + "\"") { UseShellExecute = false }).WaitForExit();
-            Directory.CreateDirectory(Path.Combine(Root, "applications"));
-            File.WriteAllText(Path.Combine(Root, "applications", "player.desktop"), "[Desktop Entry]\nType=Application\nName=Player\nExec=" + Player + " %f\n");
-            File.WriteAllText(Path.Combine(Root, "mimeapps.list"), "[Default Applications]\nvideo/x-msvideo=player.desktop\nvideo/mpeg=player.desktop\n");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Root);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Root);
+            string Opened = SetUpPlayer(Root);
             try
             {
                 string Video = TestEnvironment.MakeSavedVideo("Holiday", 2);
@@ -244,6 +291,21 @@ namespace diVideo.Tests
             TestEnvironment.Answer(SaveAs(Small));
             TestEnvironment.Call(Editor, "lnlCompressedSave_LinkClicked", null, null);
             WaitFor(() => File.Exists(Small));
+            long Written = new FileInfo(Small).Length;
+
+            // A Preview after it hands on the preview alone and leaves the saved file as it is.
+            string Opened = SetUpPlayer(Root);
+            try
+            {
+                TestEnvironment.Call(Editor, "lnlPreview_LinkClicked", null, null);
+                WaitFor(() => File.Exists(Opened) && Editor.Cursor == Cursors.Default);
+                Assert.Equal(Written, new FileInfo(Small).Length);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+            }
             Close(Editor);
 
             Assert.Equal("mpeg4|320|240", Probe(Small, "stream=codec_name,width,height").Split('\n')[0]);
