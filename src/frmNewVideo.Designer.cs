@@ -582,7 +582,7 @@ namespace dIVideo
             this.picIris.TabStop = false;
             this.picIris.Tag = "";
             this.toolTip1.SetToolTip(this.picIris, "Iris");
-            this.picIris.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseDown);
+            this.picIris.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picTransitions_MouseDown);
             // 
             // picRotate
             // 
@@ -595,7 +595,7 @@ namespace dIVideo
             this.picRotate.TabStop = false;
             this.picRotate.Tag = "";
             this.toolTip1.SetToolTip(this.picRotate, "Rotate");
-            this.picRotate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseDown);
+            this.picRotate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picTransitions_MouseDown);
             // 
             // picInsertDownRight
             // 
@@ -608,7 +608,7 @@ namespace dIVideo
             this.picInsertDownRight.TabStop = false;
             this.picInsertDownRight.Tag = "";
             this.toolTip1.SetToolTip(this.picInsertDownRight, "Spin");
-            this.picInsertDownRight.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseDown);
+            this.picInsertDownRight.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picTransitions_MouseDown);
             // 
             // picInsertDownLeft
             // 
@@ -621,7 +621,7 @@ namespace dIVideo
             this.picInsertDownLeft.TabStop = false;
             this.picInsertDownLeft.Tag = "";
             this.toolTip1.SetToolTip(this.picInsertDownLeft, "Pixellate");
-            this.picInsertDownLeft.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseDown);
+            this.picInsertDownLeft.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picTransitions_MouseDown);
             // 
             // picFade
             // 
@@ -634,7 +634,7 @@ namespace dIVideo
             this.picFade.TabStop = false;
             this.picFade.Tag = "";
             this.toolTip1.SetToolTip(this.picFade, "Fade");
-            this.picFade.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseDown);
+            this.picFade.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picTransitions_MouseDown);
             // 
             // picDissolve
             // 
@@ -647,7 +647,7 @@ namespace dIVideo
             this.picDissolve.TabStop = false;
             this.picDissolve.Tag = "";
             this.toolTip1.SetToolTip(this.picDissolve, "Dissolve");
-            this.picDissolve.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseDown);
+            this.picDissolve.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picTransitions_MouseDown);
             // 
             // picCheckBoard
             // 
@@ -660,7 +660,7 @@ namespace dIVideo
             this.picCheckBoard.TabStop = false;
             this.picCheckBoard.Tag = "";
             this.toolTip1.SetToolTip(this.picCheckBoard, "CheckBoard");
-            this.picCheckBoard.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseDown);
+            this.picCheckBoard.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picTransitions_MouseDown);
             // 
             // picBars
             // 
@@ -673,7 +673,7 @@ namespace dIVideo
             this.picBars.TabStop = false;
             this.picBars.Tag = "";
             this.toolTip1.SetToolTip(this.picBars, "Zig Zag");
-            this.picBars.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseDown);
+            this.picBars.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picTransitions_MouseDown);
             // 
             // xptbsPageSetup
             // 

@@ -934,7 +934,7 @@ namespace dIVideo
 
         /// <param name="sender"></param>
         /// <param name="e"></param>
-                private void pictureBox1_MouseDown(object sender, MouseEventArgs e)
+                private void picTransitions_MouseDown(object sender, MouseEventArgs e)
         {
             videoFrameControl1.Transition = ((PictureBox)sender).Tag.ToString();
             videoFrameControl1.SelectedTransition = Convert.ToString(((PictureBox)sender).Image.Tag.ToString());
