@@ -29,11 +29,11 @@ namespace dIVideo
                     SubApplicationInfo.GetAdaptationFolderPath(Utility.ApplicationPath);
                     Utility.LangaugeFileNameWPath = SubApplicationInfo.GetLanguageFilePath(Utility.ApplicationPath);
                     Utility.GalleryDatabaseFileWPath = SubApplicationInfo.GetGalleryDatabaseFileNameWPath(Utility.ApplicationPath);
-                    Utility.ApplicationPath = Path.Combine(Application.StartupPath, "di Video");
-                    Utility.TempFolderPath = Path.Combine(Utility.ApplicationPath, "Temp");
-                    Utility.ImageEditorFolderPath = Path.Combine(Path.Combine(Utility.ApplicationPath, "Temp"), "ImageEditor");
-                    DICommon.ApplicationName = "di Video";
-                    Utility.GraphicsFolderPath = Path.Combine(Utility.ApplicationPath, "Graphics");
+                    Utility.ApplicationPath = Path.Combine(Application.StartupPath, Utility.DIVIDEO);
+                    Utility.TempFolderPath = Path.Combine(Utility.ApplicationPath, Utility.TEMP_FOLDER);
+                    Utility.ImageEditorFolderPath = Path.Combine(Path.Combine(Utility.ApplicationPath, Utility.TEMP_FOLDER), Utility.IMAGE_EDITOR);
+                    DICommon.ApplicationName = Utility.DIVIDEO;
+                    Utility.GraphicsFolderPath = Path.Combine(Utility.ApplicationPath, Utility.GRAPHICS_FOLDER);
                     if (!string.IsNullOrEmpty(Utility.LangaugeFileNameWPath))
                     {
                         MessageBoxControl.XmlLanguageFilePath = Utility.LangaugeFileNameWPath;

@@ -103,8 +103,8 @@ namespace dIVideo
             // opens.
             try
             {
-                picLogo.Image = Image.FromFile(Path.Combine(Utility.GraphicsFolderPath, "divideo_logo.png"));
-                this.pnlTop.BackgroundImage = Image.FromFile(Path.Combine(Utility.GraphicsFolderPath, "divideo_background.jpg"));
+                picLogo.Image = Image.FromFile(Path.Combine(Utility.GraphicsFolderPath, Utility.LOGO_IMAGENAME));
+                this.pnlTop.BackgroundImage = Image.FromFile(Path.Combine(Utility.GraphicsFolderPath, Utility.BACKGROUND_IMAGENAME));
             }
             catch (Exception) { }
         }

@@ -72,7 +72,7 @@ namespace dIVideo
         {
             InitializeComponent();
 
-            Text = "di Video";
+            Text = Utility.DIVIDEO;
 
             axVideoEdit1.LicenseKey = "9210";
             ApplyLanguageSettings();
@@ -354,7 +354,7 @@ namespace dIVideo
                     }
                 }
 
-                videoFrameControl1.VideoFrames.Save(Path.Combine(directoryPath, "diVideo.xml"));
+                videoFrameControl1.VideoFrames.Save(Path.Combine(directoryPath, DIVideoSource.VIDEO_XML));
             }
             catch (Exception ex)
             {
@@ -1012,9 +1012,9 @@ namespace dIVideo
                 }
                 try
                 {
-                    if (File.Exists(Path.Combine(Utility.TempFolderPath, "Sound.wav")))
+                    if (File.Exists(Path.Combine(Utility.TempFolderPath, Utility.SoundFile)))
                     {
-                        File.Delete(Path.Combine(Utility.TempFolderPath, "Sound.wav"));
+                        File.Delete(Path.Combine(Utility.TempFolderPath, Utility.SoundFile));
                     }
                 }
                 catch(Exception ex)
@@ -1030,7 +1030,7 @@ namespace dIVideo
             if (containSound)
             {
                 VideoStream stream = new VideoStream(compressedFileWPath, true, true);
-                stream.AddAudioStream(Path.Combine(Utility.TempFolderPath, "Sound.wav"), Utility.TempFolderPath);
+                stream.AddAudioStream(Path.Combine(Utility.TempFolderPath, Utility.SoundFile), Utility.TempFolderPath);
                 stream.Close(true);
             }
         }

@@ -38,7 +38,7 @@ namespace diVideo.AVICompression
             string Arguments = string.Format("-i \"{0}\" -map 0:v:0 -c:v mpeg4 -q:v 4 -vtag XVID -an -f avi \"{1}\"", AviFile, targetFile);
             if (containSound)
             {
-                Arguments += string.Format(" -map 0:a:0 -c:a pcm_s16le -f wav \"{0}\"", Path.Combine(tempFolder, "Sound.wav"));
+                Arguments += string.Format(" -map 0:a:0 -c:a pcm_s16le -f wav \"{0}\"", Path.Combine(tempFolder, dIVideo.Utility.SoundFile));
             }
             RunFfmpeg(Arguments);
         }
