@@ -62,15 +62,13 @@ namespace dIVideo
                         arrArgs = DICommon.SplitString(Environment.CommandLine, "/f");
                         if (arrArgs.Length > 1 && !string.IsNullOrEmpty(arrArgs[1]))
                         {
-                            string[] param = new string[0];
-                            param = DICommon.SplitString(arrArgs[1], "_{#}_");
+                            string[] param = DICommon.SplitString(arrArgs[1], "_{#}_");
                             Utility.FolderPath = param[0];
                             if (param.Length > 1 && !string.IsNullOrEmpty(param[1]))
                             {
                                 try
                                 {
-                                    string[] imgsize = new string[0];
-                                    imgsize = DICommon.SplitString(param[1], ",");
+                                    string[] imgsize = DICommon.SplitString(param[1], ",");
                                     Utility.ImageSize = new System.Drawing.Size(Convert.ToInt32(imgsize[0]), Convert.ToInt32(imgsize[1]));
                                 }
                                 catch (Exception)

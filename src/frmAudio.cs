@@ -121,7 +121,7 @@ namespace dIVideo
                 ctr.FrameAudioControl = audioFrame;
                 ctr.FrameCount = frameCount;
                 ctr.LastFrameUsed = lastFrameUsed;
-                ctr.Size = new Size(audioControl1.Size.Width, audioControl1.Size.Height);
+                ctr.Size = audioControl1.Size;
                 audioControl1.Location = new Point(0, audioControl1.Size.Height + 1);
                 ctr.Dock = DockStyle.Top;
                 ctr.Name = AUDIOCONTROL + AudioIndex;

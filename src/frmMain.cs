@@ -58,8 +58,7 @@ namespace dIVideo
             FrameImage = new List<string>();
             if (Directory.Exists(AppPath))
             {
-                string[] dirs = new string[0];
-                dirs = Directory.GetFiles(AppPath);
+                string[] dirs = Directory.GetFiles(AppPath);
 
                 foreach (string file in dirs)
                 {
@@ -234,8 +233,7 @@ namespace dIVideo
 
                 if (UserSelection == Msg_Buttons.YES)
                 {
-                    List<string> ItemsToExport = new List<string>();
-                    ItemsToExport = imagesViewControl1.GetCheckedItems();
+                    List<string> ItemsToExport = imagesViewControl1.GetCheckedItems();
                     foreach (string item in ItemsToExport)
                     {
                         string path = GetVideoFilePath(Path.GetDirectoryName(item));
@@ -302,8 +300,7 @@ namespace dIVideo
                 string folder = imageFolderPath.Replace(path, "");
                 if (!string.IsNullOrEmpty(folder))
                 {
-                    string[] Folder = new string[0];
-                    Folder = DICommon.SplitString(folder, Path.DirectorySeparatorChar.ToString());
+                    string[] Folder = DICommon.SplitString(folder, Path.DirectorySeparatorChar.ToString());
 
                     foreach (string item in Directory.GetFiles(path))
                     {

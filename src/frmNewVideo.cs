@@ -85,7 +85,7 @@ namespace dIVideo
                     Utility.TransitionfileName, Utility.FrameTransitions);
                 if(videoFrameControl1.VideoFrames.Count > 0)
                 {
-                    VideoFrameSize = new Size(videoFrameControl1.VideoFrames[0].FrameSize.Width, videoFrameControl1.VideoFrames[0].FrameSize.Height);
+                    VideoFrameSize = videoFrameControl1.VideoFrames[0].FrameSize;
                 }
 
                 _VideoMode = VideoMode.Create;
@@ -574,8 +574,7 @@ namespace dIVideo
             {
                 if (((DataTable)cmbPagesetup.DataSource).Rows[i]["Value"].ToString().ToLower() != "custom")
                 {
-                    string[] item = new string[0];
-                    item = DICommon.SplitString(cmbPagesetup.GetItemText(cmbPagesetup.Items[i]), "*");
+                    string[] item = DICommon.SplitString(cmbPagesetup.GetItemText(cmbPagesetup.Items[i]), "*");
                     if (Convert.ToInt32(item[0]) == pageSize.Width && Convert.ToInt32(item[1]) == pageSize.Height)
                     {
                         txtWidth.Enabled = false;
@@ -614,8 +613,7 @@ namespace dIVideo
                             {
                         txtWidth.Enabled = false;
                         txtHeight.Enabled = false;
-                        string[] Size = new string[0];
-                        Size = DICommon.SplitString(cmbPagesetup.Text, "*");
+                        string[] Size = DICommon.SplitString(cmbPagesetup.Text, "*");
                         videoFrameControl1.VideoFrameSize = new Size(Convert.ToInt32(Size[0]), Convert.ToInt32(Size[1]));                        
                     }
                         //resize image                    
@@ -651,12 +649,12 @@ namespace dIVideo
             if (screenCovered)
             {
                 diImageEditorControl1.Location = new Point(0, 0);
-                Location = new Point(Convert.ToInt32((Screen.PrimaryScreen.Bounds.Width - this.Width) / 2), 0);
+                Location = new Point((Screen.PrimaryScreen.Bounds.Width - this.Width) / 2, 0);
                             }
                             else
                             {
                 diImageEditorControl1.Dock = DockStyle.Fill;
-                Location = new Point(Convert.ToInt32((Screen.PrimaryScreen.Bounds.Width - this.Width) / 2), Convert.ToInt32((Screen.PrimaryScreen.Bounds.Height - this.Height) / 2));
+                Location = new Point((Screen.PrimaryScreen.Bounds.Width - this.Width) / 2, (Screen.PrimaryScreen.Bounds.Height - this.Height) / 2);
 
                             }
                         }
@@ -791,7 +789,7 @@ namespace dIVideo
                 if (videoFrameControl1.VideoFrames.Count > 0)
                 {
                     //Put this code under if condition , in case some error comes first time
-                    SetPaperSize(new Size(videoFrameControl1.VideoFrameSize.Width, videoFrameControl1.VideoFrameSize.Height));
+                    SetPaperSize(videoFrameControl1.VideoFrameSize);
                 }
                 PlayVideo();
             }
@@ -937,7 +935,7 @@ namespace dIVideo
                 private void picTransitions_MouseDown(object sender, MouseEventArgs e)
         {
             videoFrameControl1.Transition = ((PictureBox)sender).Tag.ToString();
-            videoFrameControl1.SelectedTransition = Convert.ToString(((PictureBox)sender).Image.Tag.ToString());
+            videoFrameControl1.SelectedTransition = ((PictureBox)sender).Image.Tag.ToString();
             videoFrameControl1.TransitionToolTip = toolTip1.GetToolTip((PictureBox)sender);
             ((PictureBox)sender).DoDragDrop(sender, DragDropEffects.Copy);
         }
@@ -1244,8 +1242,7 @@ namespace dIVideo
                 {
                     if (string.IsNullOrEmpty(s))
                     {
-                        object oo = regKey.GetValue(s);                            
-                        extension = oo.ToString();                            
+                        extension = regKey.GetValue(s).ToString();
                         regKey.Close();
                         regKey = Registry.ClassesRoot.OpenSubKey(extension);
                         name = regKey.GetSubKeyNames();
@@ -1257,8 +1254,7 @@ namespace dIVideo
                                 name = regSubKey.GetValueNames();
                                 foreach (string subs in name)
                                 {
-                                    object ooo = regSubKey.GetValue(s);
-                                    string DefaultMediaPath = ooo.ToString();
+                                    string DefaultMediaPath = regSubKey.GetValue(s).ToString();
 
                                     //Split it with given argument 
                                     string[] DefaultMediaPathArr = DICommon.SplitString(DefaultMediaPath, "\\");
