@@ -27,18 +27,18 @@ namespace dIVideo
                     Application.SetCompatibleTextRenderingDefault(false);
                     Utility.ApplicationPath = Application.StartupPath;
                     SubApplicationInfo.GetAdaptationFolderPath(Utility.ApplicationPath);
-                    Utility.LangaugeFileNameWPath = SubApplicationInfo.GetLanguageFilePath(Utility.ApplicationPath);
+                    Utility.LanguageFileNameWPath = SubApplicationInfo.GetLanguageFilePath(Utility.ApplicationPath);
                     Utility.GalleryDatabaseFileWPath = SubApplicationInfo.GetGalleryDatabaseFileNameWPath(Utility.ApplicationPath);
                     Utility.ApplicationPath = Path.Combine(Application.StartupPath, Utility.DIVIDEO);
                     Utility.TempFolderPath = Path.Combine(Utility.ApplicationPath, Utility.TEMP_FOLDER);
                     Utility.ImageEditorFolderPath = Path.Combine(Path.Combine(Utility.ApplicationPath, Utility.TEMP_FOLDER), Utility.IMAGE_EDITOR);
                     DICommon.ApplicationName = Utility.DIVIDEO;
                     Utility.GraphicsFolderPath = Path.Combine(Utility.ApplicationPath, Utility.GRAPHICS_FOLDER);
-                    if (!string.IsNullOrEmpty(Utility.LangaugeFileNameWPath))
+                    if (!string.IsNullOrEmpty(Utility.LanguageFileNameWPath))
                     {
-                        MessageBoxControl.XmlLanguageFilePath = Utility.LangaugeFileNameWPath;
+                        MessageBoxControl.XmlLanguageFilePath = Utility.LanguageFileNameWPath;
                         DILanguage.GetLanguageFile();
-                        DILanguage.Open(Utility.LangaugeFileNameWPath);
+                        DILanguage.Open(Utility.LanguageFileNameWPath);
                     }
                     try
                     {

@@ -30,7 +30,7 @@ namespace dIVideo
         /// </summary>
         internal static string ApplicationPath = string.Empty;   
         internal static string AdaptationFileNameWPath = string.Empty;
-        internal static string LangaugeFileNameWPath = string.Empty;
+        internal static string LanguageFileNameWPath = string.Empty;
         internal static string GalleryDatabaseFileWPath = string.Empty;
         internal static string TempFolderPath = string.Empty;
         internal static string ImageEditorFolderPath = string.Empty;

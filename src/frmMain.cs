@@ -233,8 +233,8 @@ namespace dIVideo
 
                 if (UserSelection == Msg_Buttons.YES)
                 {
-                    List<string> ItemsToExport = imagesViewControl1.GetCheckedItems();
-                    foreach (string item in ItemsToExport)
+                    List<string> ItemsToDelete = imagesViewControl1.GetCheckedItems();
+                    foreach (string item in ItemsToDelete)
                     {
                         string path = GetVideoFilePath(Path.GetDirectoryName(item));
                         // Only act on a real match; without one GetVideoFilePath returned the
@@ -300,13 +300,13 @@ namespace dIVideo
                 string folder = imageFolderPath.Replace(path, "");
                 if (!string.IsNullOrEmpty(folder))
                 {
-                    string[] Folder = DICommon.SplitString(folder, Path.DirectorySeparatorChar.ToString());
+                    string[] FolderParts = DICommon.SplitString(folder, Path.DirectorySeparatorChar.ToString());
 
                     foreach (string item in Directory.GetFiles(path))
                     {
                         // The first file whose base name equals the last folder piece wins,
                         // compared case-sensitively.
-                        if (Path.GetFileNameWithoutExtension(item) == Folder[Folder.Length - 1])
+                        if (Path.GetFileNameWithoutExtension(item) == FolderParts[FolderParts.Length - 1])
                         {
                             FoundImageDirectory = true;
                             path = Path.Combine(path, Path.GetFileName(item));

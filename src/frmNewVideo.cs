@@ -205,7 +205,7 @@ namespace dIVideo
         {
             try
             {
-                videoFrameControl1_PlayVideoEvent();
+                RenderAndPlayVideo();
             }
             catch(Exception ex)
             {}
@@ -300,7 +300,7 @@ namespace dIVideo
                 VideoSaveProcess = true;
                 IsVideoPlaying = true;
                 SaveVideoAndImages(WorkingDirectory);
-                SaveVideoFile(VideoFileName);
+                AddFramesToTimeline(VideoFileName);
 
                 //Save the video only after creating the usefull folder path
                 //Add both the file path in case of compressed avi file
@@ -362,7 +362,7 @@ namespace dIVideo
             }
         }
 
-        private void SaveVideoFile(string filenameWithPath)
+        private void AddFramesToTimeline(string filenameWithPath)
         {
             try
             {
@@ -613,8 +613,8 @@ namespace dIVideo
                             {
                         txtWidth.Enabled = false;
                         txtHeight.Enabled = false;
-                        string[] Size = DICommon.SplitString(cmbPagesetup.Text, "*");
-                        videoFrameControl1.VideoFrameSize = new Size(Convert.ToInt32(Size[0]), Convert.ToInt32(Size[1]));                        
+                        string[] Dimensions = DICommon.SplitString(cmbPagesetup.Text, "*");
+                        videoFrameControl1.VideoFrameSize = new Size(Convert.ToInt32(Dimensions[0]), Convert.ToInt32(Dimensions[1]));                        
                     }
                         //resize image                    
                     ResizeForm();
@@ -912,11 +912,11 @@ namespace dIVideo
             }
         }
 
-        private void videoFrameControl1_PlayVideoEvent()
+        private void RenderAndPlayVideo()
         {
             try
             {
-                SaveVideoFile(Path.Combine(Utility.TempFolderPath, TempFileName));
+                AddFramesToTimeline(Path.Combine(Utility.TempFolderPath, TempFileName));
                 if (axVideoEdit1.Save(Path.Combine(Utility.TempFolderPath, TempFileName)))
                 {
                     IsVideoPlaying = true;
@@ -1215,7 +1215,7 @@ namespace dIVideo
                     Cursor = Cursors.WaitCursor;
                     ShowFirstFrame();
                     ShowPreview = true;
-                    SaveVideoFile(Path.Combine(Utility.TempFolderPath, TempFileName));
+                    AddFramesToTimeline(Path.Combine(Utility.TempFolderPath, TempFileName));
                     if (axVideoEdit1.Save(Path.Combine(Utility.TempFolderPath, TempFileName)))
                     {
                         IsVideoPlaying = true;

@@ -32,9 +32,9 @@ namespace diVideo.Tests
             Utility.GraphicsFolderPath = Path.Combine(Utility.ApplicationPath, "Graphics");
             Utility.GalleryDatabaseFileWPath = SubApplicationInfo.GetGalleryDatabaseFileNameWPath(Root);
             Utility.FolderPath = string.Empty;
-            Utility.LangaugeFileNameWPath = SubApplicationInfo.GetLanguageFilePath(AppDomain.CurrentDomain.BaseDirectory);
-            MessageBoxControl.XmlLanguageFilePath = Utility.LangaugeFileNameWPath;
-            DILanguage.Open(Utility.LangaugeFileNameWPath);
+            Utility.LanguageFileNameWPath = SubApplicationInfo.GetLanguageFilePath(AppDomain.CurrentDomain.BaseDirectory);
+            MessageBoxControl.XmlLanguageFilePath = Utility.LanguageFileNameWPath;
+            DILanguage.Open(Utility.LanguageFileNameWPath);
             Directory.CreateDirectory(Utility.ImageEditorFolderPath);
             // Keeps the pointer off the forms, so that no mouse message reaches a form being closed.
             Cursor.Position = new Point(0, 0);
