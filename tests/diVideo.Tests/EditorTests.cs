@@ -1,5 +1,5 @@
 /*
- * The editor's jobs from its links and buttons: Save As of a new video, the size box, playing,
+ * What the editor does from its links and buttons: Save As of a new video, the size box, playing,
  * previewing, the start on a folder of images, and the compressed save.
  */
 using System;
